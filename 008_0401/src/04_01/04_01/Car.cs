@@ -1,4 +1,4 @@
-namespace _04_01
+namespace _04_01_lib
 {
     public class Car
     {

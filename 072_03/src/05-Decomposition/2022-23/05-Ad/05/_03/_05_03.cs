@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Rectangle = _05_Base.Rectangle;
 using _05_Base;
 
 namespace _05_03 {

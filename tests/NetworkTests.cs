@@ -1,0 +1,73 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+// Each test starts the peer its programs need, and stops it.
+public class NetworkTests
+{
+    static Process Peer(string file, string args) =>
+        Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+
+    static void WaitForTcp(int port)
+    {
+        for (int i = 0; ; i++)
+        {
+            try { new TcpClient("127.0.0.1", port).Close(); return; }
+            catch (SocketException) when (i < 100) { Thread.Sleep(100); }
+        }
+    }
+
+    static string WithWebServer(Func<string> run)
+    {
+        var nginx = Peer("nginx", "-p \"" + Path.Combine(Programs.Root, "stubs", "web") + "\" -c nginx.conf -e stderr");
+        try { WaitForTcp(80); return run(); }
+        finally { nginx.Kill(); nginx.WaitForExit(); }
+    }
+
+    [Fact]
+    public void WebClientsGetThePageThroughTheProxySetting()
+    {
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1");
+        Assert.Contains("A plain page from the web stand-in.", WithWebServer(() => Programs.Run("001_1301")));
+        Assert.Contains("字符集 : \nutf-8\n类型 : \ntext/html; charset=utf-8\n服务器 : \nnginx", WithWebServer(() => Programs.Run("032_13")));
+    }
+
+    [Fact]
+    public void StreamPropertiesOfFileAndNetworkStreams() =>
+        Assert.Equal("Open FileStream: CanRead = True, CanWrite = True, CanSeek = True\n"
+            + "Append FileStream: CanRead = False, CanWrite = True, CanSeek = True\n"
+            + "NetworkStream: CanRead = True, CanWrite = True, CanSeek = False\n", WithWebServer(() => Programs.Run("077_0602/src/_06_02")));
+
+    [Fact]
+    public void AsyncReadEndsWhenTheServerCloses()
+    {
+        var output = WithWebServer(() => Programs.Run("079_0604"));
+        Assert.Contains("这是BeginRead()之后的代码输出\n", output);
+        Assert.Contains("数据读取完毕，BeginRead()返回了\n", output);
+    }
+
+    [Fact]
+    public void HelloServerAnswersBothTcpClients()
+    {
+        var server = Programs.Start("063_part");
+        try
+        {
+            WaitForTcp(1234);
+            Assert.Equal("Hello, reader!\n", Programs.Run("038_1305"));
+            Assert.Equal("Hello, reader!\n", Programs.Run("045_1303"));
+        }
+        finally { server.Kill(); }
+        Assert.Contains("客户请求：reader\n等待连接 ...客户已连接\n客户请求：reader\n", server.StandardOutput.ReadToEnd());
+    }
+
+    [Fact]
+    public void UdpClientPrintsTheReply()
+    {
+        var echo = Peer("socat", "-T1 UDP4-RECVFROM:1234,bind=127.0.0.1,fork PIPE");
+        try { Thread.Sleep(500); Assert.Equal("reader\n", Programs.Run("037_1304")); }
+        finally { echo.Kill(); echo.WaitForExit(); }
+    }
+}

@@ -1,29 +1,16 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
 // Each test starts the peer its programs need, and stops it.
 public class NetworkTests
 {
-    static Process Peer(string file, string args) =>
-        Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
-
-    static void WaitForTcp(int port)
-    {
-        for (int i = 0; ; i++)
-        {
-            try { new TcpClient("127.0.0.1", port).Close(); return; }
-            catch (SocketException) when (i < 100) { Thread.Sleep(100); }
-        }
-    }
-
     static string WithWebServer(Func<string> run)
     {
-        var nginx = Peer("nginx", "-p \"" + Path.Combine(Programs.Root, "stubs", "web") + "\" -c nginx.conf -e stderr");
-        try { WaitForTcp(80); return run(); }
+        var nginx = Programs.Peer("nginx", "-p \"" + Path.Combine(Programs.Root, "stubs", "web") + "\" -c nginx.conf -e stderr");
+        try { Programs.WaitForTcp(80); return run(); }
         finally { nginx.Kill(); nginx.WaitForExit(); }
     }
 
@@ -55,7 +42,7 @@ public class NetworkTests
         var server = Programs.Start("063_part");
         try
         {
-            WaitForTcp(1234);
+            Programs.WaitForTcp(1234);
             Assert.Equal("Hello, reader!\n", Programs.Run("038_1305"));
             Assert.Equal("Hello, reader!\n", Programs.Run("045_1303"));
         }
@@ -66,7 +53,7 @@ public class NetworkTests
     [Fact]
     public void UdpClientPrintsTheReply()
     {
-        var echo = Peer("socat", "-T1 UDP4-RECVFROM:1234,bind=127.0.0.1,fork PIPE");
+        var echo = Programs.Peer("socat", "-T1 UDP4-RECVFROM:1234,bind=127.0.0.1,fork PIPE");
         try { Thread.Sleep(500); Assert.Equal("reader\n", Programs.Run("037_1304")); }
         finally { echo.Kill(); echo.WaitForExit(); }
     }

@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 
 // Runs a built program under mono from its own output folder, as `dotnet run --project` does.
 static class Programs
@@ -52,6 +54,19 @@ static class Programs
             var output = process.StandardOutput.ReadToEnd();
             if (!process.WaitForExit(120000)) { process.Kill(); throw new TimeoutException(project); }
             return (output + error.Result).Replace("\r\n", "\n");
+        }
+    }
+
+    // A peer that a program needs, started from the root.
+    public static Process Peer(string file, string args) =>
+        Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true, WorkingDirectory = Root });
+
+    public static void WaitForTcp(int port)
+    {
+        for (int i = 0; ; i++)
+        {
+            try { new TcpClient("127.0.0.1", port).Close(); return; }
+            catch (SocketException) when (i < 100) { Thread.Sleep(100); }
         }
     }
 }

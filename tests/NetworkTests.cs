@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 using Xunit;
 
@@ -9,7 +8,7 @@ public class NetworkTests
 {
     static string WithWebServer(Func<string> run)
     {
-        var nginx = Programs.Peer("nginx", "-p \"" + Path.Combine(Programs.Root, "stubs", "web") + "\" -c nginx.conf -e stderr");
+        var nginx = Programs.Peer("nginx", "-p stubs/web -c nginx.conf -e stderr");
         try { Programs.WaitForTcp(80); return run(); }
         finally { nginx.Kill(); nginx.WaitForExit(); }
     }

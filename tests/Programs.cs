@@ -11,6 +11,8 @@ static class Programs
 {
     static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
     public static readonly string Root = FindRoot();
+    // Debug or Release: the programs are built as this project is
+    public static readonly string Configuration = new DirectoryInfo(Bin).Parent.Name;
 
     static string FindRoot()
     {
@@ -20,11 +22,7 @@ static class Programs
     }
 
     // e.g. "004_part" or "077_0602/src/chapter_06": the folder of the program's project file
-    public static string Dir(string project)
-    {
-        var configuration = new DirectoryInfo(Bin).Parent.Name;
-        return Path.Combine(Root, project, "bin", configuration, "net48");
-    }
+    public static string Dir(string project) => Path.Combine(Root, project, "bin", Configuration, "net48");
 
     public static Process Start(string project, params string[] args)
     {

@@ -6,8 +6,7 @@ public class SqlServerTests
 {
     static string WithSqlServer(string project, string input = "")
     {
-        var configuration = new System.IO.DirectoryInfo(Programs.Dir(project)).Parent.Name;
-        var server = Programs.Peer("dotnet", "stubs/SqlServer/bin/" + configuration + "/net10.0/SqlServer.dll");
+        var server = Programs.Peer("dotnet", "stubs/SqlServer/bin/" + Programs.Configuration + "/net10.0/SqlServer.dll");
         try { Programs.WaitForTcp(1433); return Programs.Run(project, input); }
         finally { server.Kill(); server.WaitForExit(); }
     }

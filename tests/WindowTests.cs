@@ -12,6 +12,7 @@ public class WindowTests
 {
     static readonly Color Placeholder = Color.FromArgb(192, 192, 192);
 
+    // The program's type, with its output folder as current directory: it loads its pictures from there.
     static Type Type(string project, string name)
     {
         Environment.CurrentDirectory = Programs.Dir(project);

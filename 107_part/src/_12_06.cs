@@ -19,6 +19,9 @@ namespace _12_06
             
             g.DrawPath(pen, graphicsPath);
             g.FillPath(solidBrush, graphicsPath);
+            solidBrush.Dispose();
+            pen.Dispose();
+            graphicsPath.Dispose();
         }
 
         public static void FormPaint(object sender, PaintEventArgs e) => DrawShapes(e.Graphics);

@@ -20,6 +20,7 @@ namespace _12_01
 
             p.Color = Color.Gray;
             g.DrawPie(p, 80, 100, 300, 150, 45, 260);
+            p.Dispose();
         }
 
         public static void FormPaint(Object sender, PaintEventArgs e)

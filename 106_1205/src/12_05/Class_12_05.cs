@@ -20,6 +20,9 @@ namespace _12_05
 
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             g.DrawString("你好！", font, brush, pt2);
+            brush.Dispose();
+            font.Dispose();
+            fontFamily.Dispose();
             
         }
 

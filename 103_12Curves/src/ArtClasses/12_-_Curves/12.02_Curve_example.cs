@@ -33,6 +33,7 @@ namespace _12_02
 			// Draw a gray Bezier curve
 			pen.Color = Color.Gray;
 			g.DrawBezier(pen, new Point(150,150), new Point(150,200), new Point(300,180), new Point (350,240));
+			pen.Dispose();
 		}
 
 		//  Called when the form is clicked
@@ -44,6 +45,7 @@ namespace _12_02
 
 			//  Draw our shapes
 			DrawShapes(gr);
+			gr.Dispose();
 		}
 
 		//  The program's main entry point

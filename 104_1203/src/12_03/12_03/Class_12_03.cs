@@ -33,6 +33,8 @@ namespace _12_03
 				new Point (200, 10), Color.FromArgb (255, 255, 0, 0),
 				Color.FromArgb (255, 0, 0, 255));
 			g.FillEllipse (brush2, 200, 180, 150, 80);
+			brush2.Dispose ();
+			brush.Dispose ();
 		}
 		
 		public static void FormPaint (

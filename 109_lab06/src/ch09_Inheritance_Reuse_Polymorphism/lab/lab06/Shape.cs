@@ -65,6 +65,7 @@ namespace _05_Base
         {
             Pen P = new Pen(Color, LineWidth);
             g.DrawEllipse(P, Position.X, Position.Y, 2 * SemiMajorAxis, 2 * SemiMinorAxis);
+            P.Dispose();
         }
     }
 
@@ -92,6 +93,7 @@ namespace _05_Base
         {
             Pen P = new Pen (Color, LineWidth);
             g.DrawRectangle(P, Position.X, Position.Y, Width, Height);
+            P.Dispose();
         }
     }
 
@@ -133,6 +135,7 @@ namespace _05_Base
             Pen P = new Pen(Color, LineWidth);
             Point[] points = { Position,Point1,Point2};
             g.DrawPolygon(P, points);
+            P.Dispose();
         }
     }
 

@@ -35,7 +35,7 @@ public class SqlServerTests
     [Fact]
     public void CommandBuilderInsertsUpdatesAndDeletesARegion()
     {
-        const string regions = "ColumnName\tColumnOrdinal\n\t1\tEastern\n\t2\tWestern\n\t3\tNorthern\n\t4\tSouthern\n";
+        const string regions = "RegionID\tRegionDescription\n\t1\tEastern\n\t2\tWestern\n\t3\tNorthern\n\t4\tSouthern\n";
         Assert.Equal("输入一个新的 RegionDescription: \n" + regions + "\t5\tCentral\n"
             + "再输入一个新的 RegionDescription，它将取代刚才的数据: \n" + regions + "\t5\tMiddle\n"
             + "删除刚才输入的数据: \n" + regions, WithSqlServer("098_09E695B0E68DAEE5BA93E7BC96E7A88B", "Central\nMiddle\n"));

@@ -20,6 +20,7 @@ namespace _12_09
          // draw upper half of image in upper-left corner
          g.DrawImage( 
             image, upperLeftRect, upperHalfRect, GraphicsUnit.Pixel );
+         image.Dispose();
       } // end method DrawImages
 
       // display Bitmap examples

@@ -27,22 +27,23 @@ public class HelloServer {
       // NetworkStream provides methods that let you send and receive data
       NetworkStream stream = client.GetStream();
       
-      // 接收数据
-      Byte[] msg = new Byte[512];
-      int i = stream.Read(msg, 0, msg.Length);
-      string message = Encoding.ASCII.GetString(msg, 0, i);
-      Console.WriteLine("客户请求：{0}", message);
-
-      // 传输数据
-      string response = "Hello, " + message + "!";
-      Byte[] data = Encoding.ASCII.GetBytes(response);
       try {
+        // 接收数据
+        Byte[] msg = new Byte[512];
+        int i = stream.Read(msg, 0, msg.Length);
+        string message = Encoding.ASCII.GetString(msg, 0, i);
+        Console.WriteLine("客户请求：{0}", message);
+
+        // 传输数据
+        string response = "Hello, " + message + "!";
+        Byte[] data = Encoding.ASCII.GetBytes(response);
         stream.Write(data, 0, data.Length);
         stream.Close();
         client.Close();
       }
       catch (Exception e) {
         Console.WriteLine(e.ToString());
+        client.Close();
       }
     }
   }

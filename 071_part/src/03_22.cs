@@ -33,8 +33,8 @@ namespace _03_22
         public static void Main(string[] args)
         {
             Car car = new Car();
-            Console.WriteLine("car1的右前轮是第{0}个轮子", car["右前轮"]);
-            Console.WriteLine("car1的左后轮是第{0}个轮子", car["左后轮"]);
+            Console.WriteLine("car1的右前轮是第{0}个轮子", car["右前轮"] + 1);
+            Console.WriteLine("car1的左后轮是第{0}个轮子", car["左后轮"] + 1);
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Exe_06_01
 			int sum = 0;
 			while (reader.ReadLine () != null)
 				sum++;
+			reader.Close ();
 			return sum;
 		}
 

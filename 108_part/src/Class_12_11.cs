@@ -9,6 +9,7 @@ namespace _12_11 {
       Rectangle rectSrc = new Rectangle(50, 0, 140, 150);
 
       g.DrawImage(imageTiger, points, rectSrc, GraphicsUnit.Pixel);
+      imageTiger.Dispose();
     } // DrawImages
 
     public static void FormPaint(object sender, PaintEventArgs e) {

@@ -8,9 +8,9 @@ namespace _03_03
         float weight;
         DateTime releasedate;
         static public int count;
+        static Random r = new Random();
         public float GetWeight()
         {
-            Random r = new Random();
             weight = (float)r.NextDouble(); 
             return weight;
         }

@@ -6,6 +6,7 @@ namespace _12_09 {
             Image i = Image.FromFile("tiger.wmf");
             RectangleF r = new Rectangle(10, 10, 350, 150);
             g.DrawImage(i, r);
+            i.Dispose();
         }
         public static void FormPaint(object sender, PaintEventArgs e) {
             DrawImages(e.Graphics);

@@ -11,6 +11,7 @@ namespace _12_08
             Metafile mf;
             mf=new Metafile("tiger.wmf");
             g.DrawImage(mf,60,10);
+            mf.Dispose();
         }
         public static void FormPaint(object sender,
                                       PaintEventArgs e)

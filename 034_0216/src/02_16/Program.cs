@@ -9,9 +9,9 @@ namespace _02_16
             int x;
 
             string line = Console.ReadLine();
-            x = int.Parse(line);
+            bool valid = int.TryParse(line, out x);
 
-            if (x > 100 || x < 0) Console.WriteLine("不可能的分数");
+            if (!valid || x > 100 || x < 0) Console.WriteLine("不可能的分数");
             else if (x == 100) Console.WriteLine("满分");
             else if (x >= 85) Console.WriteLine("优秀");
             else if (x >= 60) Console.WriteLine("通过");

@@ -8,13 +8,14 @@ namespace _02_26
         {
             string rs;
             int data = new Random().Next() % 100;
-            int input = 0;
+            int input = -1;
             int count = 0;
 
             Console.WriteLine("请猜猜我想到的一个0到100之间的数字: ");
             do
             {
                 rs = Console.ReadLine();
+                if (rs == null) return;
                 try
                 {
                     input = int.Parse(rs);

@@ -17,7 +17,7 @@ namespace _06_03
 
             while (count > totalrd)
             {
-                int rd = inStream.Read(buffer, totalrd, count);
+                int rd = inStream.Read(buffer, totalrd, count - totalrd);
                 if (rd == 0)
                 {
                     break;

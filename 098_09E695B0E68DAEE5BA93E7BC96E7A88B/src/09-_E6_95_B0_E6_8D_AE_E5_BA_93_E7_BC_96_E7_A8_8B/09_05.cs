@@ -19,13 +19,17 @@ namespace _09_05
                 SqlDataReader dr = cmd.ExecuteReader();
 
                 DataTable table = dr.GetSchemaTable();
-                Console.WriteLine("{0}\t{1}", table.Columns[0], table.Columns[1]);
+                Console.WriteLine("{0}\t{1}", table.Rows[0]["ColumnName"], table.Rows[1]["ColumnName"]);
                 while (dr.Read())
                     Console.WriteLine("\t{0}\t{1}", dr[0], dr[1]);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                con.Close();
             }
         }
 
@@ -86,6 +90,10 @@ namespace _09_05
             { 
                 Console.WriteLine("无法连接到数据库！报告异常：");
                 Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                con.Close();
             }
         }
     }

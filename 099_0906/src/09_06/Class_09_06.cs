@@ -67,6 +67,10 @@ namespace _09_06
                 Console.WriteLine("无法连接到数据库！报告异常：");
                 Console.WriteLine(e.Message);
             }
+            finally
+            {
+                conn.Close();
+            }
  
         }
     }

@@ -11,10 +11,14 @@ namespace _12_04
             HatchBrush hb = new HatchBrush(HatchStyle.BackwardDiagonal,
 Color.Red, Color.Blue);
             g.FillPie(hb,200,180,150,80,30,240);
-            TextureBrush tb = new TextureBrush(new Bitmap("eye.jpg"));
+            Bitmap eye = new Bitmap("eye.jpg");
+            TextureBrush tb = new TextureBrush(eye);
             g.FillPolygon(tb, 
 new Point[]{new Point(30,10), new Point(140,10),new Point(200,100),
  new Point(120,150), new Point(10,80)});
+            tb.Dispose();
+            eye.Dispose();
+            hb.Dispose();
 
         }
         public static void FormPaint(object sender, PaintEventArgs e)

@@ -13,7 +13,7 @@ namespace _02_19
                 i++;
                 Console.WriteLine("第{0}次循环，需要退出么？",i);
                 theString = Console.ReadLine();
-            } while (theString != "y");
+            } while (theString != "y" && theString != null);
         }
     }
 }

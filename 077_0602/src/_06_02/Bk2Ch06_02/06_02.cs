@@ -29,7 +29,9 @@ namespace _06_02
 				NetworkStream ns = new NetworkStream(socket);
 				Console.WriteLine("NetworkStream: CanRead = {0}, CanWrite = {1}, CanSeek = {2}",
 					ns.CanRead, ns.CanWrite, ns.CanSeek);
+				ns.Close();
 			}
+			socket.Close();
 
 		}
 

@@ -25,7 +25,7 @@ namespace _06_04
             tcpClient.Connect(myEndpoint);
 
             // 创建接收数据使用的NetworkStream
-            NetworkStream networkStream = new NetworkStream(tcpClient);
+            NetworkStream networkStream = new NetworkStream(tcpClient, true);
 
             // 创建接收数据使用的buffer
             byte[] receBuffer = new byte[1000];

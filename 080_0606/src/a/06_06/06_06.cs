@@ -9,7 +9,7 @@ namespace _06_06
                   public static void Main(string[] args)
                   {
                            Stream streamFile = File.Open("06_06.cs", FileMode.Open);//打开当前文件
-                           byte[] buffer = new byte[1000];        //创建缓冲区对象
+                           byte[] buffer = new byte[streamFile.Length];        //创建缓冲区对象
                            int count=(int)streamFile.Length / 4;     //获取当前文件长度的1/4
                            int write = 0;
                            ASCIIEncoding ch = new ASCIIEncoding();//创建ASCII编码实例 

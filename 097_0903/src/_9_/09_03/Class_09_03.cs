@@ -32,6 +32,10 @@ namespace _09_03
                 Console.WriteLine("无法连接到数据库！报告异常：");
                 Console.WriteLine(e.Message);
             }
+            finally
+            {
+                conn.Close();
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ namespace _12_07 {
 		public static void DrawImages(Graphics g) {
 			Bitmap bp = new Bitmap("lotus.jpg");
 			g.DrawImage(bp, 50, 10);
+			bp.Dispose();
 		}
 		public static void FormPaint(object sender, PaintEventArgs e) {
 			DrawImages(e.Graphics);

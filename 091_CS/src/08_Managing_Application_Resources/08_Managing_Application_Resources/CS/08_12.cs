@@ -6,7 +6,7 @@ namespace _08_12
 	{
 		public void MakeGarbage()
 		{
-			DateTime now;
+			object now;
 
 			for(int i=0;i < 10000;i ++)
 				now = new DateTime();
@@ -53,8 +53,8 @@ namespace _08_12
 			// 垃圾回收第0代
 			GC.Collect(0);
 
-			// 看看垃圾回收后，g属于第几代
-			Console.WriteLine("回收第0代后，g的代数: {0}", GC.GetGeneration(g));
+			// 看看垃圾回收后，g1属于第几代
+			Console.WriteLine("回收第0代后，g1的代数: {0}", GC.GetGeneration(g1));
 
 			// 垃圾回收全部代，相当于GC.Collect(maxGeneration)
 			GC.Collect();

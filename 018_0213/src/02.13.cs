@@ -6,14 +6,14 @@ namespace _02_13
     {
         public static void Main(string[] args)
         {
-            uint a = 8;
-            uint b = 127;
-            uint c = 65535;
-            Console.WriteLine("x = {0}, y = {1}, z = {2}", a, b, c);
-            a = c >> 2;
-            b = c << 16;
-            c <<= 17;
-            Console.WriteLine("x = {0}, y = {1}, z = {2}", a, b, c);
+            uint x = 8;
+            uint y = 127;
+            uint z = 65535;
+            Console.WriteLine("x = {0}, y = {1}, z = {2}", x, y, z);
+            x = z >> 2;
+            y = z << 16;
+            z <<= 17;
+            Console.WriteLine("x = {0}, y = {1}, z = {2}", x, y, z);
         }
     }
 }

@@ -12,16 +12,16 @@ namespace _06_08
 
       TextWriter tw = new StreamWriter(fs);
 
-      int a = 10;
-      double b = 3.141592653589793;
-      bool c = true;
-      decimal d = 9.869604401089338270973592244m;
+      int i = 10;
+      double d = 3.141592653589793;
+      bool b = true;
+      decimal de = 9.869604401089338270973592244m;
       tw.WriteLine("Hello, World");
       tw.WriteLine("你好，C#");
-      tw.WriteLine("i = {0}", a);
-      tw.WriteLine("d = {0}", b);
-      tw.WriteLine("b = {0}", c);
-      tw.WriteLine("de = {0}", d);
+      tw.WriteLine("i = {0}", i);
+      tw.WriteLine("d = {0}", d);
+      tw.WriteLine("b = {0}", b);
+      tw.WriteLine("de = {0}", de);
 
       tw.Close();
       fs.Close();

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace _06_08
@@ -13,7 +14,7 @@ namespace _06_08
       TextWriter tw = new StreamWriter(fs);
 
       int i = 10;
-      double d = 3.141592653589793;
+      double d = Math.PI;
       bool b = true;
       decimal de = 9.869604401089338270973592244m;
       tw.WriteLine("Hello, World");

@@ -5,7 +5,7 @@ namespace _03_13
     {
         static public void Main(String[] args)
         {
-            double A1 = (double)12345678.87654321;
+            double A1 = 12345678.87654321;
             Console.WriteLine("{0:C99}", A1);
             Console.WriteLine("{0:E}", A1);
             Console.WriteLine("{0:F}", A1);

@@ -23,7 +23,7 @@ namespace _08_07
             for (int i = 0; i < CounterValue; i++)
             {
                 // object 类型可以容纳任何一种类型，这里是装/拆箱
-                object Element = (object)i;
+                object Element = i;
                 ht.Add(Element, Element);
             }
             //停止计时，获得时间
@@ -35,7 +35,7 @@ namespace _08_07
             //向动态数组尾部添加五万条信息
             for (int i = 0; i < CounterValue; i++)
             {
-                object Element = (object)i;
+                object Element = i;
                 al2.Add(Element);
             }
             //停止计时，获得时间
@@ -47,7 +47,7 @@ namespace _08_07
             //向动态数组首部插入五万条信息
             for (int i = 0; i < CounterValue; i++)
             {
-                object Element = (object)i;
+                object Element = i;
                 al.Insert(0, Element);
             }
             //停止计时
@@ -63,7 +63,7 @@ namespace _08_07
             // 清空散列表里刚刚装入的五万条信息
             for (int i = 0; i < CounterValue; i++)
             {
-                object Element = (object)i;
+                object Element = i;
                 ht.Remove(Element);
             }
             // 获得停止时间
@@ -75,7 +75,7 @@ namespace _08_07
             // 清空动态数组里装入的五万条信息
             for (int i = 0; i < CounterValue; i++)
             {
-                object Element = (object)i;
+                object Element = i;
                 al.Remove(Element);
             }
             // 获得停止时间

@@ -14,7 +14,7 @@ namespace _08_08
 			long begtime = DateTime.Now.Ticks;
 			for(int i = 0; i < t; i++)
 			{
-				object obj = (object) i;
+				object obj = i;
 				ht.Add(obj, obj);
 			}
 			long endtime = DateTime.Now.Ticks;
@@ -24,7 +24,7 @@ namespace _08_08
 			begtime = DateTime.Now.Ticks;
 			for(int i = 0; i < t; i++)
 			{
-				object obj = (object) i;
+				object obj = i;
 				sl.Add(obj, obj);
 			}
 			endtime = DateTime.Now.Ticks;
@@ -38,7 +38,7 @@ namespace _08_08
 			begtime = DateTime.Now.Ticks;
 			for(int i = 0; i < t; i++)
 			{
-				object obj = (object) i;
+				object obj = i;
 				object tmp = ht[obj];
 			}
 			endtime = DateTime.Now.Ticks;
@@ -48,7 +48,7 @@ namespace _08_08
 			begtime = DateTime.Now.Ticks;
 			for(int i = 0; i < t; i++)
 			{
-				object obj = (object) i;
+				object obj = i;
 				object tmp = sl[obj];
 			}
 			endtime = DateTime.Now.Ticks;

@@ -32,11 +32,11 @@ namespace _08_15
 		{
 			Console.WriteLine("反序列化过程调用了一个构造方法");
 			// 字段；
-			Name = (string)si.GetString("name") + ", too";
+			Name = si.GetString("name") + ", too";
 			// 属性；
-			age = (int)si.GetInt32("age") + 10;
+			age = si.GetInt32("age") + 10;
 			// 保护字段；
-			height = (double)si.GetDouble("height") + 1;
+			height = si.GetDouble("height") + 1;
 		}
 		
 		virtual public void GetObjectData (SerializationInfo si,StreamingContext ctx)
